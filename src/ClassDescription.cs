@@ -1,0 +1,11 @@
+using System;
+
+namespace SIT.Components.ObjectComparer
+{
+	#region "ClassDescription"
+	[Serializable()]
+	public class ClassDescription : ItemDescription
+	{
+	}
+	#endregion
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace SIT.Components.ObjectComparer
+{
+	#region "ItemDescription"
+	[Serializable()]
+	public class ItemDescription
+	{
+	}
+	#endregion
+}
