@@ -14,9 +14,6 @@ public class PropertyDescriptionTests
 	{
 		PropertyInfo info = typeof(PropertyDescriptionTests).GetProperty(name);
 		PropertyDescription description = new PropertyDescription(owner);
-		description.PropertyName = info.Name;
-		description.PropertyTypeName = info.PropertyType.FullName;
-		description.PropertyTypeIsString = info.PropertyType == typeof(string);
 		description.HasIndexParameters = info.GetIndexParameters().Length > 0;
 		description.PropertyInfo = info;
 		return description;
